@@ -58,9 +58,9 @@ namespace SimTrim.Model
 				return;
 			}
 
-			// The flag is not cleared here, so IsAcquired may stay true after disposal.
 			_joystick.Unacquire();
 			_joystick.Dispose();
+			_isAcquired = false;
 		}
 
 		public DeviceInstance DeviceInstance
