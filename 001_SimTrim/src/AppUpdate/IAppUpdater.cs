@@ -1,0 +1,6 @@
+namespace SimTrim.AppUpdate;
+
+public interface IAppUpdater
+{
+    void CallAppUpdater(string updatePath, string options, int delayMillis);
+}

@@ -1,0 +1,6 @@
+namespace SimTrim.AssemblyInfo;
+
+public interface IVersion
+{
+    string GetVersion();
+}

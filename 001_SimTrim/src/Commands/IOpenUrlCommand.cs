@@ -1,0 +1,7 @@
+using System.Windows.Input;
+
+namespace SimTrim.Commands;
+
+public interface IOpenUrlCommand : ICommand
+{
+}
