@@ -42,7 +42,7 @@ namespace SimTrim.DataAccess
 
             // Both queries are lazy; removals are materialised before the list changes so
             // iteration never runs over a modified collection.
-            controllersToRemove.ToList().ForEach(c => _controllers.Remove(c));
+            controllersToRemove.ToList().ForEach(c => { c.Close(); _controllers.Remove(c); });
             _controllers.AddRange(controllersToAdd.ToList());
             // The same list instance is returned each time and changes on later calls.
             return _controllers;

@@ -39,7 +39,7 @@ public class RegistryInteractor : IRegistryInteractor
     //remove key
     public void RemoveKey(string subKey, string valueName)
     {
-        var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subKey, true);
+        using var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(subKey, true);
         // DeleteValue throws if the value does not exist; only a missing subkey is skipped
         // silently.
         key?.DeleteValue(valueName);
