@@ -44,8 +44,8 @@ namespace SimTrim.DataAccess
                 {
                     // The first slider found reads Sliders[0]; every later slider reads
                     // Sliders[1], so a third slider would share the second's value.
-                    var secondSliderAlreadyExists = axes.Any(axis => axis.ObjectType == ObjectGuid.Slider);
-                    axes.Add(!secondSliderAlreadyExists
+                    var sliderAlreadyExists = axes.Any(axis => axis.ObjectType == ObjectGuid.Slider);
+                    axes.Add(!sliderAlreadyExists
                         ? new Axis(deviceObject.Name, controller.Guid, deviceObject.ObjectType, (joystickState) => joystickState.Sliders[0])
                         : new Axis(deviceObject.Name, controller.Guid, deviceObject.ObjectType, (joystickState) => joystickState.Sliders[1]));
                 }

@@ -22,9 +22,9 @@ public class AppUpdater : IAppUpdater
             // without locks.
             Thread.Sleep(delayMillis);
 
-            Process updateFile = Process.Start(updatePath, options);
+            Process updateProcess = Process.Start(updatePath, options);
             // Close only releases this process handle; the updater keeps running.
-            updateFile.Close();
+            updateProcess.Close();
         }
     }
 }

@@ -44,7 +44,7 @@ public class HatTrimPulseDialogCommand : CommandBase, IHatTrimPulseDialogCommand
         if (result is "" or "0")
         {
             hatViewModel.TrimAmount = 0;
-            return $"The trim amount is cleared.";
+            return "The trim amount is cleared.";
         }
 
         try

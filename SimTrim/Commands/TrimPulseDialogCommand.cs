@@ -38,7 +38,7 @@ public class TrimPulseDialogCommand : CommandBase, ITrimPulseDialogCommand
         if (result is "" or "0")
         {
             buttonViewModel.TrimAmount = 0;
-            return $"The trim amount is cleared.";
+            return "The trim amount is cleared.";
         }
 
         try
